@@ -61,7 +61,9 @@ namespace CookComputing.XmlRpc
     public class XmlRpcClientProtocol
     {
         private const string DateFormat = "yyyyMMdd'T'HH':'mm':'ss";
-        private static readonly HttpClient Http = new HttpClient();
+        // A new connection for every call: a server that answers in HTTP/1.0 closes the connection
+        // after its answer, and a pooled one could be written to before that close arrives.
+        private static readonly HttpClient Http = new HttpClient(new SocketsHttpHandler { PooledConnectionLifetime = TimeSpan.Zero });
 
         private string _url;
 
