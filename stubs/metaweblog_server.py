@@ -40,7 +40,8 @@ def new_post(blogid, user, pwd, content, publish):
     check(user, pwd)
     last_id += 1
     postid = str(last_id)
-    posts[postid] = dict({"dateCreated": datetime.datetime.now()}, **content, postid=postid)
+    posts[postid] = {"dateCreated": datetime.datetime.now()}
+    posts[postid].update(content, postid=postid)
     return postid
 
 
